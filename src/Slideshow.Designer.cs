@@ -46,6 +46,7 @@ namespace Appreciative
             this.panel4 = new System.Windows.Forms.Panel();
             this.panelDrag = new System.Windows.Forms.Panel();
             this.pictureBoxDrag = new System.Windows.Forms.PictureBox();
+            this.labelAddAward = new System.Windows.Forms.Label();
             this.labelPhotoTitle = new System.Windows.Forms.Label();
             this.bitmapViewer2 = new Aurigma.GraphicsMill.WinControls.BitmapViewer();
             this.panelComments = new System.Windows.Forms.Panel();
@@ -56,6 +57,7 @@ namespace Appreciative
             this.columnExifKey = new System.Windows.Forms.ColumnHeader();
             this.columnExifValue = new System.Windows.Forms.ColumnHeader();
             this.panel10 = new System.Windows.Forms.Panel();
+            this.buttonCloseExif = new System.Windows.Forms.Button();
             this.panel9 = new System.Windows.Forms.Panel();
             this.panel8 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -413,6 +415,7 @@ namespace Appreciative
             // 
             // panelDrag
             // 
+            this.panelDrag.Controls.Add(this.labelAddAward);
             this.panelDrag.Controls.Add(this.pictureBoxDrag);
             this.panelDrag.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelDrag.Location = new System.Drawing.Point(0, 0);
@@ -431,6 +434,21 @@ namespace Appreciative
             this.pictureBoxDrag.TabIndex = 0;
             this.pictureBoxDrag.TabStop = false;
             this.pictureBoxDrag.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxDrag_MouseDown);
+            // 
+            // labelAddAward
+            // 
+            this.labelAddAward.BackColor = System.Drawing.Color.Black;
+            this.labelAddAward.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.labelAddAward.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelAddAward.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelAddAward.Location = new System.Drawing.Point(300, 4);
+            this.labelAddAward.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelAddAward.Name = "labelAddAward";
+            this.labelAddAward.Size = new System.Drawing.Size(140, 28);
+            this.labelAddAward.TabIndex = 1;
+            this.labelAddAward.Text = "Add Award";
+            this.labelAddAward.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelAddAward.Click += new System.EventHandler(this.labelAddAward_Click);
             // 
             // labelPhotoTitle
             // 
@@ -539,12 +557,25 @@ namespace Appreciative
             // 
             // panel10
             // 
+            this.panel10.Controls.Add(this.buttonCloseExif);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel10.Location = new System.Drawing.Point(27, 837);
             this.panel10.Margin = new System.Windows.Forms.Padding(4);
             this.panel10.Name = "panel10";
             this.panel10.Size = new System.Drawing.Size(557, 25);
             this.panel10.TabIndex = 5;
+            // 
+            // buttonCloseExif
+            // 
+            this.buttonCloseExif.Dock = System.Windows.Forms.DockStyle.Right;
+            this.buttonCloseExif.Location = new System.Drawing.Point(457, 0);
+            this.buttonCloseExif.Margin = new System.Windows.Forms.Padding(4);
+            this.buttonCloseExif.Name = "buttonCloseExif";
+            this.buttonCloseExif.Size = new System.Drawing.Size(100, 25);
+            this.buttonCloseExif.TabIndex = 0;
+            this.buttonCloseExif.Text = "Close";
+            this.buttonCloseExif.UseVisualStyleBackColor = true;
+            this.buttonCloseExif.Click += new System.EventHandler(this.buttonCloseExif_Click);
             // 
             // panel9
             // 
@@ -718,6 +749,7 @@ namespace Appreciative
         private System.Windows.Forms.ColumnHeader columnExifValue;
         private System.Windows.Forms.Panel panel11;
         private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Button buttonCloseExif;
         private System.Windows.Forms.Panel panel9;
         private System.Windows.Forms.Panel panel8;
         private System.Windows.Forms.Panel panel3;
@@ -727,5 +759,6 @@ namespace Appreciative
         public System.Windows.Forms.Panel panelMyComments;
         public System.Windows.Forms.Panel panelHistContainer;
         private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label labelAddAward;
     }
 }

@@ -1,0 +1,3 @@
+1,1 Star,F
+2,2 Star,T
+3,3 Star,T
