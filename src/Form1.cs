@@ -40,6 +40,11 @@ namespace Appreciative
         public List<string> testImageFolders = ConfigurationManager.AppSettings["TestImageFolders"].Split(';').ToList();
         public int testImageFormat = 0;
 
+        /// <summary>
+        /// The judges' keypads, found once the window exists.
+        /// </summary>
+        public USBDeviceHandling usbDevices = null;
+
         private CategoryList categories = new CategoryList();
 
         public Form1(string entriesFile)
@@ -140,6 +145,41 @@ namespace Appreciative
             slideshow.panelResults.Visible = entry.ScoreTotal.Length > 0;
             slideshow.labelCommentsText.Text = entry.Comments;
             slideshow.panelComments.Visible = !string.IsNullOrEmpty(entry.Comments);
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            usbDevices = new USBDeviceHandling(this, null);
+            ShowKeypads();
+        }
+
+        /// <summary>
+        /// Device-change messages go to the keypad handling, which rescans on them.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (usbDevices != null)
+            {
+                usbDevices.CheckWindowsMessage(ref m);
+                if (m.Msg == 0x0219)
+                {
+                    ShowKeypads();
+                }
+            }
+            base.WndProc(ref m);
+        }
+
+        private void ShowKeypads()
+        {
+            int attached = 0;
+            for (int i = 0; i < usbDevices.DeviceCount(); i++)
+            {
+                if (usbDevices.Device(i).AttachedState)
+                {
+                    attached++;
+                }
+            }
+            labelKeypads.Text = string.Format("Keypads attached: {0}", attached);
         }
 
         public void buttonRecord_Click(object sender, EventArgs e)

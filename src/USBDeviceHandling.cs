@@ -329,9 +329,6 @@ namespace Appreciative
 
 			// Register to receive device change notifications (for device insertion and removal).
 
-			// NOTE: if you aren't receiving a handle try compiling your program as 
-			// x86 specific since a lot of pinvoked win32 apis don't like being compiled to x64
-
 			DEV_BROADCAST_DEVICEINTERFACE DBDeviceInterface = new DEV_BROADCAST_DEVICEINTERFACE();
 			// 5 is DBT_DEVTYP_DEVICEINTERFACE, so only interface notifications for
 			// InterfaceClassGuid are requested.
@@ -597,7 +594,7 @@ namespace Appreciative
 									// DevicePath starts 4 bytes into the buffer, right after the
 									// DWORD cbSize, so reading a Unicode string from there yields
 									// the device path that is later stored in each USBDevice.
-									pDevicePathName = (IntPtr) (detailDataBuffer.ToInt32() + 4); // 4 bytes offset for cbSize parameter
+									pDevicePathName = (IntPtr) (detailDataBuffer.ToInt64() + 4); // 4 bytes offset for cbSize parameter
 								}
 								fullDevicePath = Marshal.PtrToStringUni(pDevicePathName);
 								SetupDiDestroyDeviceInfoList(DeviceInfoTable);
