@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Appreciative
@@ -46,6 +48,13 @@ namespace Appreciative
         public USBDeviceHandling usbDevices = null;
 
         private CategoryList categories = new CategoryList();
+        /// <summary>
+        /// The entry whose voice comment is being recorded; null while nothing records.
+        /// </summary>
+        private PhotoEntry recordingEntry = null;
+
+        [DllImport("winmm.dll", CharSet = CharSet.Ansi)]
+        private static extern int mciSendString(string command, StringBuilder returnString, int returnLength, IntPtr callback);
 
         public Form1(string entriesFile)
         {
@@ -182,8 +191,32 @@ namespace Appreciative
             labelKeypads.Text = string.Format("Keypads attached: {0}", attached);
         }
 
+        /// <summary>
+        /// The first call records a spoken comment for the selected entry; the next saves it as
+        /// a WAV file named after that entry, in the folder "voice" beside the score log.
+        /// </summary>
         public void buttonRecord_Click(object sender, EventArgs e)
         {
+            if (recordingEntry == null)
+            {
+                recordingEntry = (PhotoEntry)listBoxPhotos.SelectedItem;
+                if (recordingEntry != null)
+                {
+                    mciSendString("open new type waveaudio alias voice", null, 0, IntPtr.Zero);
+                    mciSendString("record voice", null, 0, IntPtr.Zero);
+                    buttonRecord.Text = "Stop &Recording";
+                }
+            }
+            else
+            {
+                string folder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(scorelogfilename)), "voice");
+                Directory.CreateDirectory(folder);
+                string file = Path.Combine(folder, Path.GetFileNameWithoutExtension(recordingEntry.Filename) + ".wav");
+                mciSendString("save voice \"" + file + "\"", null, 0, IntPtr.Zero);
+                mciSendString("close voice", null, 0, IntPtr.Zero);
+                recordingEntry = null;
+                buttonRecord.Text = "&Record";
+            }
         }
 
         private void comboBoxCategory_SelectedIndexChanged(object sender, EventArgs e)

@@ -247,5 +247,32 @@ namespace Appreciative.Tests
             });
             Assert.Equal("SILVER", form.filteredList[2].GetAllAwards());
         }
+    
+        [Fact]
+        public void VoiceRecordSavesAWaveFileNamedAfterTheEntry()
+        {
+            StartForm();
+            Slideshow slideshow = OpenViewerAt(0);
+            string wave = Path.Combine(Folder, "voice", "sunset.wav");
+            form.useAudio = false;
+            Click(slideshow, "label7");
+            Click(slideshow, "label7");
+            Assert.False(File.Exists(wave));
+
+            form.useAudio = true;
+            Click(slideshow, "label7");
+            Assert.Equal("Stop &Recording", Find<Button>(form, "buttonRecord").Text);
+            System.Threading.Thread.Sleep(300);
+            Click(slideshow, "label7");
+            Assert.Equal("&Record", Find<Button>(form, "buttonRecord").Text);
+
+            byte[] bytes = File.ReadAllBytes(wave);
+            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
+            Assert.Equal("WAVE", System.Text.Encoding.ASCII.GetString(bytes, 8, 4));
+            int rate = System.BitConverter.ToInt32(bytes, 24);
+            int data = System.BitConverter.ToInt32(bytes, 40);
+            Assert.Equal(bytes.Length - 44, data);
+            Assert.InRange(data, rate * 3 / 10, rate * 3);
+        }
     }
 }
