@@ -148,10 +148,12 @@ namespace Appreciative.Tests
             Assert.Equal(plain.Height, slideshow.bitmapViewer2.Bitmap.Image.Width);
 
             Key(slideshow, Keys.H);
-            Assert.True(slideshow.panelHistContainer.Visible);
-            Aurigma.GraphicsMill.Histogram histogram = slideshow.bitmapViewer2.Bitmap.Statistics.GetLuminosityHistogram();
-            Assert.Equal(256, histogram.Length);
-            Assert.Equal(plain.Width * plain.Height, Enumerable.Range(0, 256).Sum(i => histogram[i]));
+            Panel histogram = slideshow.panelHistContainer;
+            Assert.True(histogram.Visible);
+            System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(histogram.Width, histogram.Height);
+            histogram.DrawToBitmap(drawn, new Rectangle(0, 0, drawn.Width, drawn.Height));
+            Assert.Equal(Color.Black.ToArgb(), drawn.GetPixel(100, histogram.Height - 25).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), drawn.GetPixel(100, 5).ToArgb());
             Key(slideshow, Keys.H);
 
             Key(slideshow, Keys.I);
