@@ -77,13 +77,13 @@ namespace Appreciative
             // 3.
             dataGridViewHonoursOverview.Columns.Clear();
 
-            DataGridViewColumn col = new DataGridViewColumn();      // Just contains photo ID
+            DataGridViewColumn col = new DataGridViewColumn(new DataGridViewTextBoxCell());      // Just contains photo ID
             col.Name = "Column0";
             col.Visible = false;
             col.Width = 100;
             dataGridViewHonoursOverview.Columns.Add(col);
 
-            col = new DataGridViewColumn();
+            col = new DataGridViewColumn(new DataGridViewTextBoxCell());
             col.Name = "PhotoNumber";
             col.Visible = true;
             col.HeaderText = "Photo Number";
@@ -92,7 +92,7 @@ namespace Appreciative
 
             for (int i = 0; i < _parentForm.judgeCount; i++)        // Create columns for each judge
             {
-                col = new DataGridViewColumn();
+                col = new DataGridViewColumn(new DataGridViewTextBoxCell());
                 col.Name = "Judge" + judgeIDs[i];
                 col.Visible = true;
                 col.HeaderText = "Judge " + judgeIDs[i];
@@ -100,7 +100,7 @@ namespace Appreciative
                 dataGridViewHonoursOverview.Columns.Add(col);
             }
 
-            col = new DataGridViewColumn();                         // Score total of the judges
+            col = new DataGridViewColumn(new DataGridViewTextBoxCell());                         // Score total of the judges
             col.Name = "PhotoTotal";
             col.Visible = true;
             col.HeaderText = "Photo Total";

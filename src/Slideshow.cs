@@ -168,7 +168,7 @@ namespace Appreciative
             // unchanged.
             if (Mode=="S" && File.Exists(fileName))
             {
-                bitmapViewer2.Bitmap = new Aurigma.GraphicsMill.Bitmap(fileName);
+                bitmapViewer2.Bitmap = bitmap = new Aurigma.GraphicsMill.Bitmap(fileName);
             }
         }
 
@@ -443,10 +443,9 @@ namespace Appreciative
                 // h[i] > 0 test.
                 float factor = (panelHistContainer.Height - 1.2f * heightScale) / maxValue;
 
-                using (Graphics G = e.Graphics)
+                Graphics G = e.Graphics;
+                using (Pen p = new Pen(Color.Black, step))
                 {
-                    Pen p = new Pen(new SolidBrush(Color.Black), step);
-
                     G.DrawLine(p, new PointF(0, panelHistContainer.Height - heightScale - 1), new PointF(200, panelHistContainer.Height - heightScale - 1));
                     try
                     {
@@ -548,6 +547,7 @@ namespace Appreciative
                 else
                 {
                     this.bitmapViewer2.ColorManagementEngine = ColorManagementEngine.None;
+                    bitmap.Dispose();
                     bitmap = new Aurigma.GraphicsMill.Bitmap(filename);
                     
                     if (specialInstruction == 1 && flipped) bitmap.Transforms.Flip(FlipType.Vertical);

@@ -61,7 +61,7 @@ namespace Appreciative
 			internal uint cbSize;
 			internal Guid InterfaceClassGuid;
 			internal uint Flags;
-			internal uint Reserved;
+			internal IntPtr Reserved;
 		}
 
 		internal struct SP_DEVICE_INTERFACE_DETAIL_DATA
@@ -78,7 +78,7 @@ namespace Appreciative
 			internal uint cbSize;
 			internal Guid ClassGuid;
 			internal uint DevInst;
-			internal uint Reserved;
+			internal IntPtr Reserved;
 		}
 
 		#endregion
@@ -345,6 +345,7 @@ namespace Appreciative
 			// Notifications are sent to the form's window. The form's handle must exist at this
 			// point, and the form has to pass WM_DEVICECHANGE messages on to CheckWindowsMessage.
 			IntPtr deviceNotificationPtr = RegisterDeviceNotification(form.Handle, devBroadcastDeviceInterfacePointer, DEVICE_NOTIFY_WINDOW_HANDLE);
+			Marshal.FreeHGlobal(devBroadcastDeviceInterfacePointer);
 
 			if (CheckIfPresentAndGetUSBDevicePath())
 			{
@@ -578,11 +579,12 @@ namespace Appreciative
 							detailDataBuffer = Marshal.AllocHGlobal((int)Length);
 
 							// Now call it with the correct buffer size.
-							deviceInterfaceDetailData.cbSize = 6;
+							deviceInterfaceDetailData.cbSize = (uint)(IntPtr.Size == 8 ? 8 : 6);
 							// The cbSize written into the buffer must be the native fixed-part
-							// size, a 4-byte DWORD plus one 2-byte char for 6 in all, and not the
-							// managed struct size computed earlier. The API checks this value
-							// against the layout it expects.
+							// size, a 4-byte DWORD plus one 2-byte char, packed to 6 in a 32-bit
+							// process and padded to 8 in a 64-bit one, and not the managed struct
+							// size computed earlier. The API checks this value against the layout
+							// it expects.
 							Marshal.StructureToPtr(deviceInterfaceDetailData, detailDataBuffer, false);
 
 							if (SetupDiGetDeviceInterfaceDetail(DeviceInfoTable, ref DeviceInterfaceData, detailDataBuffer, Length, IntPtr.Zero, IntPtr.Zero))

@@ -214,6 +214,7 @@ namespace Appreciative.Tests
             DataGridView grid = Find<DataGridView>(overview, "dataGridViewHonoursOverview");
 
             Assert.Equal(5, grid.Rows.Count);
+            Assert.All(grid.Columns.Cast<DataGridViewColumn>(), c => Assert.NotNull(c.CellTemplate));
             Assert.Equal("Morning Mist", grid.Rows[0].Cells[1].Value);
             Assert.Equal("2", grid.Rows[1].Cells[5].Value);
             Assert.Equal("CREDIT", grid.Rows[1].Cells[6].Value);

@@ -4,8 +4,9 @@
  * are no keypads here: the "plugged in" devices are the lines of the plain text file named by the
  * environment variable APPRECIATIVE_KEYPADS, one device a line, its hardware ID and its device
  * path separated by a space. The file is read afresh at each SetupDiGetClassDevs into the one
- * device information set there is, so destroying it twice, as the code may, does no harm. Errors
- * are reported through errno, which Mono hands on as the last Win32 error.
+ * device information set there is, so destroying it twice, as the code may, does no harm. As in
+ * Windows, a structure whose cbSize is not this process's size of it is refused. Errors are
+ * reported through errno, which Mono hands on as the last Win32 error.
  */
 #include <errno.h>
 #include <stdint.h>
@@ -15,6 +16,7 @@
 
 #define ERROR_INSUFFICIENT_BUFFER 122
 #define ERROR_NO_MORE_ITEMS 259
+#define ERROR_INVALID_USER_BUFFER 1784
 #define REG_MULTI_SZ 7
 
 typedef struct { char hardwareId[256]; char devicePath[256]; } device;
@@ -22,8 +24,9 @@ typedef struct { int count; device devices[64]; } device_list;
 
 static device_list present;
 
-typedef struct { uint32_t cbSize; uint8_t classGuid[16]; uint32_t flags; uint32_t reserved; } interface_data;
-typedef struct { uint32_t cbSize; uint8_t classGuid[16]; uint32_t devInst; uint32_t reserved; } devinfo_data;
+typedef struct { uint32_t cbSize; uint8_t classGuid[16]; uint32_t flags; uintptr_t reserved; } interface_data;
+typedef struct { uint32_t cbSize; uint8_t classGuid[16]; uint32_t devInst; uintptr_t reserved; } devinfo_data;
+typedef struct { uint32_t cbSize; uint16_t devicePath[1]; } detail_data;
 
 void *SetupDiGetClassDevs(void *classGuid, void *enumerator, void *parent, uint32_t flags)
 {
@@ -52,6 +55,10 @@ int SetupDiDestroyDeviceInfoList(void *set)
 
 int SetupDiEnumDeviceInterfaces(device_list *set, void *devinfo, void *classGuid, uint32_t index, interface_data *data)
 {
+    if (data->cbSize != sizeof(interface_data)) {
+        errno = ERROR_INVALID_USER_BUFFER;
+        return 0;
+    }
     if (index >= (uint32_t)set->count) {
         errno = ERROR_NO_MORE_ITEMS;
         return 0;
@@ -63,6 +70,10 @@ int SetupDiEnumDeviceInterfaces(device_list *set, void *devinfo, void *classGuid
 
 int SetupDiEnumDeviceInfo(device_list *set, uint32_t index, devinfo_data *data)
 {
+    if (data->cbSize != sizeof(devinfo_data)) {
+        errno = ERROR_INVALID_USER_BUFFER;
+        return 0;
+    }
     if (index >= (uint32_t)set->count) {
         errno = ERROR_NO_MORE_ITEMS;
         return 0;
@@ -105,6 +116,10 @@ int SetupDiGetDeviceInterfaceDetail(device_list *set, interface_data *data, uint
     uint32_t needed = 4 + to_utf16(path, NULL, 0, 1);
     if (required)
         *required = needed;
+    if (detail && ((detail_data *)detail)->cbSize != sizeof(detail_data)) {
+        errno = ERROR_INVALID_USER_BUFFER;
+        return 0;
+    }
     if (!detail || size < needed) {
         errno = ERROR_INSUFFICIENT_BUFFER;
         return 0;
