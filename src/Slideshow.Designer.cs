@@ -21,7 +21,7 @@ namespace Appreciative
             this.panelResults = new System.Windows.Forms.Panel();
             this.labelResultsText = new System.Windows.Forms.Label();
             this.panelManualScore = new System.Windows.Forms.Panel();
-            this.label7 = new System.Windows.Forms.Label();
+            this.labelVoiceRecord = new System.Windows.Forms.Label();
             this.panelMyComments = new System.Windows.Forms.Panel();
             this.panel7 = new System.Windows.Forms.Panel();
             this.textBoxComment = new System.Windows.Forms.TextBox();
@@ -115,7 +115,7 @@ namespace Appreciative
             // 
             this.panelManualScore.BackColor = System.Drawing.Color.DarkGray;
             this.panelManualScore.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelManualScore.Controls.Add(this.label7);
+            this.panelManualScore.Controls.Add(this.labelVoiceRecord);
             this.panelManualScore.Controls.Add(this.panelMyComments);
             this.panelManualScore.Controls.Add(this.labelComment);
             this.panelManualScore.Controls.Add(this.labelConfirmScore);
@@ -133,20 +133,20 @@ namespace Appreciative
             this.panelManualScore.TabIndex = 2;
             this.panelManualScore.Visible = false;
             // 
-            // label7
+            // labelVoiceRecord
             // 
-            this.label7.BackColor = System.Drawing.Color.Black;
-            this.label7.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label7.Location = new System.Drawing.Point(156, 240);
-            this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(136, 28);
-            this.label7.TabIndex = 15;
-            this.label7.Text = "(V)oice Record";
-            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label7.Click += new System.EventHandler(this.label7_Click);
+            this.labelVoiceRecord.BackColor = System.Drawing.Color.Black;
+            this.labelVoiceRecord.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.labelVoiceRecord.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelVoiceRecord.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelVoiceRecord.Location = new System.Drawing.Point(156, 240);
+            this.labelVoiceRecord.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelVoiceRecord.Name = "labelVoiceRecord";
+            this.labelVoiceRecord.Size = new System.Drawing.Size(136, 28);
+            this.labelVoiceRecord.TabIndex = 15;
+            this.labelVoiceRecord.Text = "(V)oice Record";
+            this.labelVoiceRecord.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelVoiceRecord.Click += new System.EventHandler(this.labelVoiceRecord_Click);
             // 
             // panelMyComments
             // 
@@ -758,7 +758,7 @@ namespace Appreciative
         private System.Windows.Forms.Label label3;
         public System.Windows.Forms.Panel panelMyComments;
         public System.Windows.Forms.Panel panelHistContainer;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label labelVoiceRecord;
         private System.Windows.Forms.Label labelAddAward;
     }
 }

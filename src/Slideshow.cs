@@ -985,7 +985,7 @@ namespace Appreciative
             panelExif.Visible = false;
         }
 
-        private void label7_Click(object sender, EventArgs e)
+        private void labelVoiceRecord_Click(object sender, EventArgs e)
         {
             // Recording starts only in photo Mode "P" with audio enabled on the parent.
             if (Mode == "P" && formParent.useAudio)

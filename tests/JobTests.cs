@@ -258,15 +258,15 @@ namespace Appreciative.Tests
             Slideshow slideshow = OpenViewerAt(0);
             string wave = Path.Combine(Folder, "voice", "sunset.wav");
             form.useAudio = false;
-            Click(slideshow, "label7");
-            Click(slideshow, "label7");
+            Click(slideshow, "labelVoiceRecord");
+            Click(slideshow, "labelVoiceRecord");
             Assert.False(File.Exists(wave));
 
             form.useAudio = true;
-            Click(slideshow, "label7");
+            Click(slideshow, "labelVoiceRecord");
             Assert.Equal("Stop &Recording", Find<Button>(form, "buttonRecord").Text);
             System.Threading.Thread.Sleep(300);
-            Click(slideshow, "label7");
+            Click(slideshow, "labelVoiceRecord");
             Assert.Equal("&Record", Find<Button>(form, "buttonRecord").Text);
 
             byte[] bytes = File.ReadAllBytes(wave);
