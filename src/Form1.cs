@@ -170,7 +170,7 @@ namespace Appreciative
             if (usbDevices != null)
             {
                 usbDevices.CheckWindowsMessage(ref m);
-                if (m.Msg == 0x0219)
+                if ((uint)m.Msg == USBDeviceHandling.WM_DEVICECHANGE)
                 {
                     ShowKeypads();
                 }

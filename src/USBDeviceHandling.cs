@@ -330,9 +330,8 @@ namespace Appreciative
 			// Register to receive device change notifications (for device insertion and removal).
 
 			DEV_BROADCAST_DEVICEINTERFACE DBDeviceInterface = new DEV_BROADCAST_DEVICEINTERFACE();
-			// 5 is DBT_DEVTYP_DEVICEINTERFACE, so only interface notifications for
-			// InterfaceClassGuid are requested.
-			DBDeviceInterface.dbcc_devicetype = 5;
+			// Only interface notifications for InterfaceClassGuid are requested.
+			DBDeviceInterface.dbcc_devicetype = DBT_DEVTYP_DEVICEINTERFACE;
 			DBDeviceInterface.dbcc_size = (uint)Marshal.SizeOf(DBDeviceInterface);
 			DBDeviceInterface.dbcc_reserved = 0;
 			DBDeviceInterface.dbcc_classguid = InterfaceClassGuid;
