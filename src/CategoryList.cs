@@ -33,8 +33,7 @@ namespace Appreciative
         public Category GetValue(string key)
         {
             // Throws KeyNotFoundException for an unknown code.
-            Category cat = new Category(key, _categoryList[key]);
-            return cat;
+            return new Category(key, _categoryList[key]);
         }
 
         public void Clear()

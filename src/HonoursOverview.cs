@@ -296,7 +296,7 @@ namespace Appreciative
                     }
                     if (value == dataGridViewHonoursOverview.Rows.Count) judgePass++;
                 }
-                labelPercentagePassed.Text = string.Format("{0:P}", (float)judgePass / (float)_parentForm.judgeCount);
+                labelPercentagePassed.Text = string.Format("{0:P}", (float)judgePass / _parentForm.judgeCount);
             }
             catch
             {

@@ -63,8 +63,7 @@ namespace Appreciative
             // Opacity is read as a percentage, 0 to 100. For example, 50 gives 0.5 * 255 = 127,
             // which is "7F" and becomes the colour 0x7F000000, black at about half alpha. Above
             // 100 or below 0, the hex string grows past eight digits and int.Parse overflows.
-            int opacity = formParent.opacity;
-            double o = opacity * 0.01;
+            double o = formParent.opacity * 0.01;
             int hex = (int)(255 * o);
             string alpha = hex.ToString("X");
 
@@ -634,7 +633,7 @@ namespace Appreciative
             index = formParent.listBoxPhotos.SelectedIndex;
             entry = (PhotoEntry)formParent.listBoxPhotos.SelectedItem;
             labelPhotoTitle.Text = entry.Title;
-            labelStarrating.Text = formParent.stars.GetDescription(((PhotoEntry)entry).Starrating);
+            labelStarrating.Text = formParent.stars.GetDescription(entry.Starrating);
 
             if (formParent.scoreRanges == null) formParent.LoadScoreRanges();
 

@@ -94,7 +94,7 @@ namespace Appreciative
         /// </summary>
         public bool IsSenior(int index)
         {
-            bool retValue = true; ;
+            bool retValue = true;
             if (index > -1 && index < StarRuleList.Count)
             {
                 retValue = StarRuleList[index].Senior;
@@ -232,10 +232,9 @@ namespace Appreciative
                 star.Description = StarRuleList[i].Description;
                 star.Senior = StarRuleList[i].Senior;
                 rule.AwardCode = awardCode;
-                string awardType = value;
                 try
                 {
-                    rule.ScoreValue = int.Parse(awardType);
+                    rule.ScoreValue = int.Parse(value);
                     star.StarRules.Add(rule);
                     StarRuleList[i] = star;
                 }
@@ -243,7 +242,7 @@ namespace Appreciative
                 {
                     // A bad value is reported once for each grade, because the loop runs across
                     // all of them.
-                    MessageBox.Show(string.Format("Error while loading awards.  Possibly incorrectly defined (Award: AwardCode: {0}, Score: {1}", awardCode, awardType));
+                    MessageBox.Show(string.Format("Error while loading awards.  Possibly incorrectly defined (Award: AwardCode: {0}, Score: {1}", awardCode, value));
                 }
             }
         }

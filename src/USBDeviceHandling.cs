@@ -336,8 +336,7 @@ namespace Appreciative
 			DBDeviceInterface.dbcc_reserved = 0;
 			DBDeviceInterface.dbcc_classguid = InterfaceClassGuid;
 
-			IntPtr devBroadcastDeviceInterfacePointer = IntPtr.Zero;
-			devBroadcastDeviceInterfacePointer = Marshal.AllocHGlobal(Marshal.SizeOf(DBDeviceInterface));
+			IntPtr devBroadcastDeviceInterfacePointer = Marshal.AllocHGlobal(Marshal.SizeOf(DBDeviceInterface));
 
 			Marshal.StructureToPtr(DBDeviceInterface, devBroadcastDeviceInterfacePointer, false);
 
@@ -605,7 +604,7 @@ namespace Appreciative
 								{
 									// Device numbers start at 1. With two devices already listed,
 									// the new one gets 3.
-									byte nextdeviceno = (byte) (devices.Count + (byte) 1);
+									byte nextdeviceno = (byte) (devices.Count + 1);
 
 									devices.Add(new USBDevice(fullDevicePath, this, nextdeviceno));
 								}
