@@ -834,7 +834,7 @@ namespace Appreciative
         }
 
 
-        #region "Respositioning methods"
+        #region "Repositioning methods"
 
         /// <summary>
         /// (-1, -1) means the panel has never been dragged. ScoreManual centres the panel only

@@ -271,7 +271,7 @@ namespace Appreciative
                     // The first character is the operator and the rest is the number, so "<12"
                     // becomes Less with 12. An empty value throws here, outside the try.
                     string comparisonOperator = value.Substring(0, 1);
-                    string awardType = value.Substring(1);
+                    string scoreValue = value.Substring(1);
                     switch (comparisonOperator)
                     {
                         case "<":
@@ -286,13 +286,13 @@ namespace Appreciative
                     }
                     try
                     {
-                        rule.ScoreValue = int.Parse(awardType);
+                        rule.ScoreValue = int.Parse(scoreValue);
                         star.StarRules.Add(rule);
                         StarRuleList[i] = star;
                     }
                     catch
                     {
-                        MessageBox.Show(string.Format("Error while loading awards.  Possibly incorrectly defined (Award: AwardCode: {0}, Score: {1}", awardCode, awardType));
+                        MessageBox.Show(string.Format("Error while loading awards.  Possibly incorrectly defined (Award: AwardCode: {0}, Score: {1}", awardCode, scoreValue));
                     }
                     break;
                 }
