@@ -7,7 +7,7 @@ using Xunit;
 namespace Appreciative.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: star grades and award rules, awards of an entry, categories,
+    /// The rules the features rest on: star grades and award rules, awards of an entry, categories,
     /// the honours calculations and the score log.
     /// </summary>
     public class RuleTests : AppTest

@@ -8,9 +8,9 @@ using Xunit;
 namespace Appreciative.Tests
 {
     /// <summary>
-    /// One test a job, from the main window as a user runs it.
+    /// Each feature once, from the main window as a user runs it.
     /// </summary>
-    public class JobTests : AppTest
+    public class FeatureTests : AppTest
     {
         private Slideshow OpenViewerAt(int index)
         {
